@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class BoosterStrip : MonoBehaviour {
+
+	public static BoosterStrip obj;
+
+	public GameObject lolipopanim;
+	public GameObject lolipopanimeffect;
+
+	void Awake()
+	{
+		obj = this;
+	}
+}

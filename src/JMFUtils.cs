@@ -1,0 +1,5 @@
+public class JMFUtils {
+
+	public static GameManager gm;
+	public static WinningConditions wc;
+}

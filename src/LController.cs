@@ -1,0 +1,5 @@
+public class LController {
+
+	// The board's input switch.
+	public static bool isEnabled = true;
+}
