@@ -1,4 +1,4 @@
-// The start: Unity's part on the scene; it sends the events Unity would, steps the clock and prints the outcome.
+// The start: sends the scene the events Unity would, steps the clock and prints the outcome.
 using System;
 using UnityEngine;
 

@@ -44,7 +44,7 @@ namespace UnityEngine {
 		internal GameObject Copy() {
 			GameObject g = new GameObject(name) { activeSelf = activeSelf };
 			Transform t = g.transform;
-			(t.localPosition, t.localScale, t.localEulerAngles) = (transform.position, transform.localScale, transform.localEulerAngles);
+			(t.localPosition, t.localScale) = (transform.position, transform.localScale);
 			foreach (Component c in comps) if (c != transform) g.Attach(c.Copy());
 			return g;
 		}
@@ -75,8 +75,8 @@ namespace UnityEngine {
 		public Transform parent;
 		public Vector3 localPosition, localEulerAngles, localScale = new Vector3(1, 1, 1);
 		public Vector3 position {
-			get => parent == null ? localPosition : parent.position + localPosition;
-			set => localPosition = parent == null ? value : value - parent.position;
+			get => localPosition + (parent?.position ?? default);
+			set => localPosition = value - (parent?.position ?? default);
 		}
 		public Transform GetChild(int index) => all.Select(g => g.transform).Where(t => t.parent == this).ElementAt(index);
 	}

@@ -16,9 +16,11 @@ public class GameTests {
 	[Fact]
 	public void AboutPageTurnsBoardInputOffWhileOpen()
 	{
+		Assert.False(s.about.gameObject.activeSelf);
 		s.about.ShowAboutPage();
+		Time.Advance(.9f);
 		Assert.Equal((true, true, false, false), (s.about.gameObject.activeSelf, s.black.activeSelf, LController.isEnabled, s.audio.isPlaying));
-		Time.Advance(1);
+		Time.Advance(.2f);
 		Assert.True(s.audio.isPlaying);
 		s.about.gameObject.SendMessage("AfterAnim");
 		Assert.Equal((false, false, true), (s.about.gameObject.activeSelf, s.black.activeSelf, LController.isEnabled));
@@ -74,7 +76,8 @@ public class GameTests {
 	{
 		System.IO.StringWriter log = new System.IO.StringWriter();
 		System.Console.SetOut(log);
-		s.ads.showInterstitial();
+		new GameObject("ads").AddComponent<CBMessages>().showInterstitial();
+		Time.Advance(0);
 		new GameObject("cb").AddComponent<ChartboostSDK.Chartboost>();
 		new GameObject("ads").AddComponent<CBMessages>().showInterstitial();
 		Time.Advance(0);
@@ -86,8 +89,9 @@ public class GameTests {
 	{
 		ParticleEmitter own = s.dust.GetComponent<ParticleEmitter>();
 		s.dust.gameObject.SendMessage("OnTriggerEnter", own.gameObject.AddComponent<Collider>());
+		Time.Advance(2.9f);
 		Assert.True(own.emit && s.dust.leaf.emit);
-		Time.Advance(3.1f);
+		Time.Advance(.2f);
 		Assert.False(own.emit || s.dust.leaf.emit);
 	}
 
