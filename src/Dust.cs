@@ -4,13 +4,12 @@ using System.Collections;
 public class Dust : MonoBehaviour {
 
 	public ParticleEmitter leaf;
+	int shows;
 	
 
 	void OnTriggerEnter(Collider other)
 
 	{
-		// Each trigger entry starts another coroutine, so overlapping entries can switch emission
-		// off early.
 		StartCoroutine ("DustShow");
 
 		
@@ -18,10 +17,12 @@ public class Dust : MonoBehaviour {
 	
 	IEnumerator DustShow(){
 
-		// Both emitters run for three seconds, then stop together.
+		// Both emitters run until three seconds after the last entry, then stop together.
+		shows++;
 		GetComponent<ParticleEmitter>().emit=true;
 		leaf.emit=true;
 		yield return new WaitForSeconds(3);
+		if (--shows > 0) yield break;
 		GetComponent<ParticleEmitter>().emit=false;
 		leaf.emit=false;
 

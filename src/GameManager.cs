@@ -23,7 +23,6 @@ public class GameManager : MonoBehaviour {
 			}
 	}
 
-	// A plain piece at its cell.
 	void newPiece(Board b)
 	{
 		GameObject g = new GameObject("piece");

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class PieceTracker : MonoBehaviour {
 
-	// Swaps the pieces of the two cells, and their positions.
 	public void ArjunSwap(int[] from, int[] to)
 	{
 		Board a = JMFUtils.gm.board[from[0], from[1]], b = JMFUtils.gm.board[to[0], to[1]];

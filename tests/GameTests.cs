@@ -93,6 +93,11 @@ public class GameTests {
 		Assert.True(own.emit && s.dust.leaf.emit);
 		Time.Advance(.2f);
 		Assert.False(own.emit || s.dust.leaf.emit);
+		s.dust.gameObject.SendMessage("OnTriggerEnter");
+		Time.Advance(2);
+		s.dust.gameObject.SendMessage("OnTriggerEnter");
+		Time.Advance(2);
+		Assert.True(own.emit);
 	}
 
 	[Fact]
