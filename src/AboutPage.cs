@@ -20,11 +20,11 @@ public class AboutPage : MonoBehaviour {
 
 	public void ShowAboutPage()
 	{
-		wait ();
+		show ();
 
 	}
 
-	void wait()
+	void show()
 	{
 		// Board input stays off while the page is open; HideAboutPage turns it back on.
 		LController.isEnabled=false;

@@ -21,11 +21,11 @@ public class AnimFalse : MonoBehaviour {
         ob.transform.position = BoosterStrip.obj.lolipopanim.transform.position;
         iTween.ScaleTo(BoosterStrip.obj.lolipopanim, iTween.Hash ("x", 1, "y", 1, "time", 2.2, "delay",1));
         // The parent is hidden shortly after, letting the shake and scale tweens start first.
-        Invoke("activessfalse", 0.2f);
+        Invoke("hideParent", 0.2f);
 
     }
 
-    void activessfalse()
+    void hideParent()
     {
 
         transform.parent.gameObject.SetActive(false);

@@ -26,7 +26,7 @@ public class AnimateTheWord : MonoBehaviour {
 		// Leftover letters go at once, then the word is rebuilt almost immediately instead of
 		// after one second.
 		Debug.LogError ("loadingggg");
-	FunctionComplete2 ();
+	RebuildNow ();
 	
 	}
 	
@@ -70,7 +70,7 @@ public class AnimateTheWord : MonoBehaviour {
 		}
 		// After 1.5 s the word is punched again, cleared and rebuilt, so the title loops while
 		// enabled.
-		Invoke ("FunctionComplete", 1.5f);
+		Invoke ("Rebuild", 1.5f);
 
 	}
 
@@ -78,7 +78,7 @@ public class AnimateTheWord : MonoBehaviour {
 
 	}
 
-	void FunctionComplete(){
+	void Rebuild(){
 		
 		int i = 0;
 		foreach (GameObject ob in chars) {
@@ -101,7 +101,7 @@ public class AnimateTheWord : MonoBehaviour {
 		
 	}
 
-	void FunctionComplete2(){
+	void RebuildNow(){
 		
 		int i = 0;
 		foreach (GameObject ob in chars) {

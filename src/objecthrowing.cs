@@ -6,10 +6,10 @@ public class objecthrowing : MonoBehaviour {
 	int randX, randY;
 	// Use this for initialization
 	void Start () {
-		StartCoroutine("shoowEffect");
+		StartCoroutine("showEffect");
 	}
 
-	IEnumerator shoowEffect() {
+	IEnumerator showEffect() {
 		yield return new WaitForSeconds(.3f);
 		for (int i =0; i<Gems.Length; i++)
 		{
