@@ -24,7 +24,7 @@ public class AsyncLevelLoadingAnim : MonoBehaviour {
         wheel.SetActive(true);
 
         // Assumes the first child has at least four children; the fourth holds the VortexEffect.
-        GameObject fruit = transform.GetChild(0).transform.GetChild(3).gameObject;
+        GameObject fruit = transform.GetChild(0).GetChild(3).gameObject;
 
         // Vortex settings are reset on every show, undoing changes from the last use.
         fruit.GetComponent<VortexEffect>().angle = 90;
