@@ -5,8 +5,7 @@ using System.Collections.Generic;
 
 public class Arj_charpiece : PieceDefinition {
 	
-	int[] cc = new int[2];
-	int[] bb;
+	int[] above = new int[2];
 	public static bool switchChar;
 	public static bool ReadyForDie;
 
@@ -95,15 +94,12 @@ public class Arj_charpiece : PieceDefinition {
 		else if(switchChar){
 
 			ReadyForDie=false;
-			int[] aa= board.arrayRef;
 				// The target is the cell directly above, so each stable board moves the piece up
 				// one row.
-				cc[0]=board.arrayRef[0];
-				cc[1]=board.arrayRef[1]+1;
-				// bb points to the shared cc array, so it changes on every later stabilize.
-				bb=cc;
+				above[0]=board.arrayRef[0];
+				above[1]=board.arrayRef[1]+1;
 				iTween.PunchScale(board.piece.thisPiece.gameObject,new Vector3(1,2,1),2);
-				board.piece.thisPiece.GetComponent<PieceTracker>().ArjunSwap(aa,bb);
+				board.piece.thisPiece.GetComponent<PieceTracker>().ArjunSwap(board.arrayRef,above);
 		}
 		
 		
